@@ -48,7 +48,7 @@ namespace Brironix.ERPAnalyser.Probe
 		{
 			var menus = Utils.RunProbeScript<MenuData>("Menus");
 
-			var anMenu = new List<Menu>();
+			var reportMenus = new List<Menu>();
 
 			// A missing result or empty element list adds nothing rather than failing, and the
 			// AddRange below still runs with an empty list.
@@ -66,11 +66,11 @@ namespace Brironix.ERPAnalyser.Probe
 						Sequence = m.Sequence
 					};
 
-					anMenu.Add(menu);
+					reportMenus.Add(menu);
 				}
 			}
 			
-			reportAnalysis.Custom.Menus.AddRange(anMenu);			
+			reportAnalysis.Custom.Menus.AddRange(reportMenus);			
 		}
 	}
 }
