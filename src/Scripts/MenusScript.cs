@@ -16,7 +16,7 @@ namespace Brironix.ERPAnalyser.Probe.Scripts
 			var menuRecords = Db.GetTable<Menu>().ToList();
 			var customMenus = menuRecords.Where(x => !x.SystemFlag).ToList();
 
-			var output = new MenuData
+			return new MenuData
 			{
 				CustomMenu = customMenus.Select(menu => new MenuDataCustomMenu
 				{
@@ -31,8 +31,6 @@ namespace Brironix.ERPAnalyser.Probe.Scripts
 					ParentPath = GetMenuPath(menu.MenuID, menuRecords)
 				}).ToArray()
 			};
-
-			return output;
 		}
 
 		[Table(Name = "Ice.Menu")]
@@ -73,34 +71,34 @@ namespace Brironix.ERPAnalyser.Probe.Scripts
 		/// Builds the path starting from the menu itself and walking up through its parents, as
 		/// "ID`Desc~ParentID`ParentDesc", stopping at MAINMENU, an unknown ID or an empty parent.
 		/// </summary>
-		private string GetMenuPath(string menuId, List<Menu> menuLst, string menuList = "")
+		private string GetMenuPath(string menuId, List<Menu> menuRecords, string menuPath = "")
 		{
 			// Reaching MAINMENU ends the walk without adding it, so a menu directly under it gets
 			// only its own entry.
 			if (string.Equals(menuId, "MAINMENU", StringComparison.OrdinalIgnoreCase))
 			{
-				return menuList;
+				return menuPath;
 			}
 
 			// MenuID match is case-sensitive and ignores Company, taking the first record found.
-			var menuRecord = menuLst.FirstOrDefault(x => x.MenuID == menuId);
+			var menuRecord = menuRecords.FirstOrDefault(x => x.MenuID == menuId);
 
 			if (menuRecord != null)
 			{
-				if (!string.IsNullOrWhiteSpace(menuList))
+				if (!string.IsNullOrWhiteSpace(menuPath))
 				{
-					menuList += "~";
+					menuPath += "~";
 				}
 
-				menuList = $"{menuList}{menuRecord.MenuID}`{menuRecord.MenuDesc}";
+				menuPath = $"{menuPath}{menuRecord.MenuID}`{menuRecord.MenuDesc}";
 
 				if (!string.IsNullOrWhiteSpace(menuRecord.ParentMenuId))
 				{
-					return GetMenuPath(menuRecord.ParentMenuId, menuLst, menuList);
+					return GetMenuPath(menuRecord.ParentMenuId, menuRecords, menuPath);
 				}
 			}
 
-			return menuList;
+			return menuPath;
 		}
 	}
 }
